@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Threading.Tasks;
 using System.Linq;
 using System.Security.Cryptography;
+using SifreOlusturucu.Properties;
 
 namespace SifreOlusturucu
 {
@@ -89,7 +90,11 @@ namespace SifreOlusturucu
             var content = new StringContent(json, Encoding.UTF8, "application/json");
             try
             {
-                await client.PostAsync(url, content);
+                var yanit = await client.PostAsync(url, content);
+                if (yanit.IsSuccessStatusCode && Settings.Default.SmsLogEnabled)
+                {
+                    SmsLogService.TryWriteSuccess(Settings.Default.SmsLogDirectory, kullaniciAdi, gsm, kod);
+                }
             }
             catch { MessageBox.Show("SMS gönderilemedi.", "Hata", MessageBoxButton.OK, MessageBoxImage.Error); }
         }
