@@ -72,7 +72,7 @@ namespace SifreOlusturucu
 
         private async Task SmsGonder(string tel, string kod)
         {
-            string url = "https://www.postaguvercini.com/api_json/v1/Sms/Send_1_N";
+            string url = Settings.Default.SmsApiUrl;
             string kullaniciAdi = "YOUR_SMS_USERNAME";
             string sifre = "YOUR_SMS_PASSWORD";
             string mesaj = $"Giriş doğrulama kodunuz: {kod}";

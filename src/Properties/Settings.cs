@@ -21,4 +21,8 @@ internal sealed partial class Settings : System.Configuration.ApplicationSetting
         get => (string)this[nameof(SmsLogDirectory)];
         set => this[nameof(SmsLogDirectory)] = value;
     }
+
+    [System.Configuration.ApplicationScopedSetting]
+    [System.Configuration.DefaultSettingValue("https://www.postaguvercini.com/api_json/v1/Sms/Send_1_N")]
+    public string SmsApiUrl => (string)this[nameof(SmsApiUrl)];
 }
