@@ -41,7 +41,10 @@ namespace SifreOlusturucu
                 return;
             }
             gonderilenKod = RandomNumberGenerator.GetInt32(100000, 999999).ToString();
-            await SmsGonder(girilenNumara, gonderilenKod);
+            if (!await SmsGonder(girilenNumara, gonderilenKod))
+            {
+                return;
+            }
             spGiris.Visibility = Visibility.Collapsed;
             spKod.Visibility = Visibility.Visible;
             txtKod.Focus();
@@ -70,7 +73,7 @@ namespace SifreOlusturucu
             }
         }
 
-        private async Task SmsGonder(string tel, string kod)
+        private async Task<bool> SmsGonder(string tel, string kod)
         {
             string url = Settings.Default.SmsApiUrl;
             string kullaniciAdi = "YOUR_SMS_USERNAME";
@@ -91,12 +94,14 @@ namespace SifreOlusturucu
             try
             {
                 var yanit = await client.PostAsync(url, content);
-                if (yanit.IsSuccessStatusCode && Settings.Default.SmsLogEnabled)
+                yanit.EnsureSuccessStatusCode();
+                if (Settings.Default.SmsLogEnabled)
                 {
                     SmsLogService.TryWriteSuccess(Settings.Default.SmsLogDirectory, kullaniciAdi, gsm, kod);
                 }
+                return true;
             }
-            catch { MessageBox.Show("SMS gönderilemedi.", "Hata", MessageBoxButton.OK, MessageBoxImage.Error); }
+            catch { MessageBox.Show("SMS gönderilemedi.", "Hata", MessageBoxButton.OK, MessageBoxImage.Error); return false; }
         }
     }
 }
