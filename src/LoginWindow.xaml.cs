@@ -65,7 +65,6 @@ namespace SifreOlusturucu
             }
             else
             {
-                // HATALI KOD İÇİN MODERN MESAJ
                 ModernMessageBox.Show("Hatalı Kod", "Kod hatalı, tekrar deneyin.", "⚠️", this);
                 txtKod.Focus();
                 txtKod.Text = "";
